@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class SkipCode2 : MonoBehaviour {
+	public GUISkin gui;
+	bool aja;
+	// Use this for initialization
+	void Start () {
+		aja=true;
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		Invoke("nextLevel",18.0f);
+	}
+	
+	void OnGUI () {
+		if (aja==true)
+		{
+			GUI.Label (new Rect (Screen.width * 0.2f, Screen.height * 0.5f, Screen.width * 3, Screen.height * 3), "Save the Poor Bunnies From Golden Eagle Attack ", gui.customStyles [2]);
+			Invoke("jaa",8.0f);
+		}
+		
+		if (GUI.Button (new Rect (Screen.width*0.75f, Screen.height * 0.74f, Screen.width * (0.15f), Screen.height * 0.15f), "",gui.customStyles[1])){
+			Application.LoadLevel(7);
+		}
+	}
+	
+	void nextLevel (){
+		Load();
+		Application.LoadLevel (7);
+	}
+	void jaa()
+	{
+		aja = false;
+	}
+	void Load() {
+		Handheld.SetActivityIndicatorStyle (AndroidActivityIndicatorStyle.Large);
+		Handheld.StartActivityIndicator ();
+	}
+}

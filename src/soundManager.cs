@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class soundManager : MonoBehaviour 
+{	
+	public soundManager()
+	{
+	}
+
+	void Start () 
+	{
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		
+	}
+}
