@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class FPSInputController : MonoBehaviour {
+
+	public static bool attack;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Score : MonoBehaviour {
+
+	public static bool isPausee;
+	public static bool haha;
+}

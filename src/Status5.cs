@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Status5 : MonoBehaviour {
+
+	public static int died;
+}
