@@ -202,7 +202,7 @@ public class TimerClass9 : MonoBehaviour {
 	}
 	
 	void lateaye () {
-		next = true;
+		nex = true;
 	}
 	
 	
