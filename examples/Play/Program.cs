@@ -26,9 +26,9 @@ for (string line; !PlayerLoop.happened.Contains("quit") && (line = Console.ReadL
 			case "wait": frames = (int)Math.Round(float.Parse(words[1]) * 50); break;
 			case "click": click = new Vector3(float.Parse(words[1]) * Screen.width, float.Parse(words[2]) * Screen.height, 0); break;
 			case "key": keys = new[] { Enum.Parse<KeyCode>(words[1], true) }; break;
-			case "type": Find(words[1]).GetComponent<Text>().text = string.Join(' ', words.Skip(2)); break;
-			case "press": Find(words[1]).GetComponent<Button>().onClick.Invoke(); break;
-			case "move": Find(words[1]).transform.position = new Vector3(float.Parse(words[2]), float.Parse(words[3]), float.Parse(words[4])); break;
+			case "type": Scenes.Find(words[1]).GetComponent<Text>().text = string.Join(' ', words.Skip(2)); break;
+			case "press": Scenes.Find(words[1]).GetComponent<Button>().onClick.Invoke(); break;
+			case "move": Scenes.Find(words[1]).transform.position = new Vector3(float.Parse(words[2]), float.Parse(words[3]), float.Parse(words[4])); break;
 			case "set":
 				var (field, script) = Field(words[1]);
 				field.SetValue(script, Convert.ChangeType(words[2], field.FieldType));
@@ -51,14 +51,12 @@ for (string line; !PlayerLoop.happened.Contains("quit") && (line = Console.ReadL
 	Print();
 }
 
-static GameObject Find(string name) => PlayerLoop.objects.First(o => o.name == name);
-
 // A public field of a script: a static, or the one on that script's object in the scene.
 static (FieldInfo, object) Field(string name)
 {
 	var parts = name.Split('.');
 	var field = typeof(GameManager).Assembly.GetType(parts[0], true).GetField(parts[1], BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance);
-	return (field, field.IsStatic ? null : Find(parts[0]).GetComponent<MonoBehaviour>());
+	return (field, field.IsStatic ? null : Scenes.Find(parts[0]).GetComponent<MonoBehaviour>());
 }
 
 static void Print()

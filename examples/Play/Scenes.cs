@@ -26,6 +26,8 @@ public static class Scenes
 		PlayerLoop.Load(int.TryParse(scene, out int level) ? level : Array.IndexOf(names, scene));
 	}
 
+	public static GameObject Find(string name) => PlayerLoop.objects.First(o => o.name == name);
+
 	static void Build(int level)
 	{
 		foreach (var type in scripts[level].Concat(added))
