@@ -55,17 +55,16 @@ namespace UnityEngine
 		internal static int? levelToLoad;
 		public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
 
-		// Carried out at the end of the frame.
-		public static void LoadLevel(int index) => levelToLoad = index;
-
-		public static void LoadLevel(string name)
+		// Carried out at the end of the frame; a level that is not in the build list is not loaded.
+		public static void LoadLevel(int index)
 		{
-			int index = Array.IndexOf(PlayerLoop.scenes, name);
-			if (index < 0)
-				Debug.Log("Level '" + name + "' is not in the build list");
+			if ((uint)index < PlayerLoop.scenes.Length)
+				levelToLoad = index;
 			else
-				LoadLevel(index);
+				Debug.Log("Level " + index + " is not in the build list");
 		}
+
+		public static void LoadLevel(string name) => LoadLevel(Array.IndexOf(PlayerLoop.scenes, name));
 
 		public static void OpenURL(string url) => PlayerLoop.happened.Add("opened " + url);
 		public static void Quit() => PlayerLoop.happened.Add("quit");
