@@ -13,7 +13,6 @@ public class Getname : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		PlayerPrefs.DeleteAll();
 		
 		isloading = false;
 		

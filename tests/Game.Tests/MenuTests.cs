@@ -23,6 +23,14 @@ public class MenuTests : GameTest
 		Assert.Equal("Ada", PlayerPrefs.GetString("UserEnteredName"));
 		Assert.Equal(1, PlayerPrefs.GetInt("NameEntered"));
 		Assert.Equal("Taptocontinue", Scene);
+
+		// The next launch keeps what was saved and goes past the name entry.
+		PlayerPrefs.SetString("MusicOn", "False");
+		Scenes.Start("Getname");
+		Wait(0.1f);
+		Assert.Equal("Taptocontinue", Scene);
+		Assert.Equal("Ada", PlayerPrefs.GetString("UserEnteredName"));
+		Assert.Equal("False", PlayerPrefs.GetString("MusicOn"));
 	}
 
 	[Fact]
