@@ -76,10 +76,10 @@ public class MooseAttack : MonoBehaviour
 				if( transform.position == Attacktarget.position)
 				{
 					counter=3;
+					Healthfall=true;
 				}
 				if(counter == 3)
 				{
-					Healthfall=true;
 			
 					if(Attackbool)//This checks whether it is attacked or not.
 					{

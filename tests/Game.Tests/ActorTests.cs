@@ -54,7 +54,7 @@ public class ActorTests : GameTest
 	}
 
 	[Fact]
-	public void MooseAttackTakesHealthAndStandsStillWhileTheGameIsPaused()
+	public void MooseAttackTakesHealthOnceAndStandsStillWhileTheGameIsPaused()
 	{
 		Scenes.Start("Level1EagleHunting", "MooseAttack");
 		Scenes.Find("MooseAttack").GetComponent<MooseAttack>().speed = 10;
@@ -62,17 +62,15 @@ public class ActorTests : GameTest
 		Place("Escapetarget", 10, 10);
 		var body = Scenes.Find("MooseAttack").transform;
 		Wait(1.2f);
-		float health = GameManager.PlayerHealth;
-		Wait(0.1f);
-		Assert.Equal(health - 5 * 1.8f, GameManager.PlayerHealth, 3);
+		Assert.Equal(-1.8f, GameManager.PlayerHealth, 3);
 		Click("style31");
 		var position = body.position;
-		health = GameManager.PlayerHealth;
 		Wait(1);
 		Assert.Equal(position, body.position);
-		Assert.Equal(health, GameManager.PlayerHealth);
 		Click("style14");
 		Assert.NotEqual(position, body.position);
+		Wait(2);
+		Assert.Equal(-1.8f, GameManager.PlayerHealth, 3);
 	}
 
 	// When the player attacks and the game is not paused, the chase is switched on and the patrol off.
