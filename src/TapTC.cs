@@ -13,9 +13,6 @@ public class TapTC : MonoBehaviour
 	bool isloading;
 	
 	string name;
-	public TapTC()
-	{
-	}
 
 	void Start () 
 	{

@@ -4,10 +4,6 @@ public class Texty : MonoBehaviour {
 
 	public Texture tap1;
 
-	public Texty()
-	{
-	}
-
 	void Start () {
 	
 	}

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class soundManager : MonoBehaviour 
 {	
-	public soundManager()
-	{
-	}
-
 	void Start () 
 	{
 	}
