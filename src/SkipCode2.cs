@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class SkipCode2 : MonoBehaviour {
 	public GUISkin gui;
-	bool aja;
+	bool showMission;
 	// Use this for initialization
 	void Start () {
-		aja=true;
+		showMission=true;
 		
 	}
 	
@@ -15,7 +15,7 @@ public class SkipCode2 : MonoBehaviour {
 	}
 	
 	void OnGUI () {
-		if (aja==true)
+		if (showMission==true)
 		{
 			GUI.Label (new Rect (Screen.width * 0.2f, Screen.height * 0.5f, Screen.width * 3, Screen.height * 3), "Save the Poor Bunnies From Golden Eagle Attack ", gui.customStyles [2]);
 			Invoke("jaa",8.0f);
@@ -32,7 +32,7 @@ public class SkipCode2 : MonoBehaviour {
 	}
 	void jaa()
 	{
-		aja = false;
+		showMission = false;
 	}
 	void Load() {
 		Handheld.SetActivityIndicatorStyle (AndroidActivityIndicatorStyle.Large);
