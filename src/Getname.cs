@@ -16,7 +16,7 @@ public class Getname : MonoBehaviour
 		
 		isloading = false;
 		
-		ContBtn.onClick.AddListener(()=>{ Mymethod();});
+		ContBtn.onClick.AddListener(()=>{ SaveName();});
 		nameEnteredValue = PlayerPrefs.GetInt("NameEntered");
 		if (nameEnteredValue == 1)
 		{
@@ -30,7 +30,7 @@ public class Getname : MonoBehaviour
 	{
 	}
 	
-	void Mymethod()
+	void SaveName()
 	{
 		userName =getName.GetComponent<Text>().text;
 		if (userName != string.Empty)
