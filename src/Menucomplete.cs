@@ -49,7 +49,7 @@ public class Menucomplete : MonoBehaviour
 	void Start ()
 	{
 		Time.timeScale = 1;
-		width1=2;
+		levelCardX=2;
 		level1Bool=true;
 		level2Bool=false;
 		level3Bool=false;
@@ -97,7 +97,7 @@ public class Menucomplete : MonoBehaviour
 		}
 	}
 	public float timer=4;
-	float width1;
+	float levelCardX;
 	void Update()
 	{
 		if(timer <= 0)
@@ -106,10 +106,10 @@ public class Menucomplete : MonoBehaviour
 		}
 		
 		
-		if(width1>0.3)
+		if(levelCardX>0.3)
 		{
-			width1 -= Time.deltaTime*4;
-		  Debug.Log(width1);	
+			levelCardX -= Time.deltaTime*4;
+		  Debug.Log(levelCardX);	
 		}
 	}
 	void OnGUI ()
@@ -254,7 +254,7 @@ public class Menucomplete : MonoBehaviour
 					if( GUI.Button(new Rect(Screen.width * 0.87f,Screen.height *  0.5f, (Screen.width * 0.08f), Screen.height * 0.12f),string.Empty, guiSkin.customStyles[20]))
 					{
 						levelValue++;
-						width1=2;
+						levelCardX=2;
 						if(levelValue==1)
 						{
 							level1Bool=true; level2Bool=false;	level3Bool=false;	level4Bool=false;	level5Bool=false; 
@@ -288,7 +288,7 @@ public class Menucomplete : MonoBehaviour
 					if( GUI.Button(new Rect(Screen.width * 0.08f,Screen.height *  0.5f, (Screen.width * 0.08f), Screen.height * 0.12f),string.Empty, guiSkin.customStyles[19]))
 					{
 						levelValue--;
-						width1=2;
+						levelCardX=2;
 						if(levelValue==1) 
 						{
 							level1Bool=true; level2Bool=false;	level3Bool=false;	level4Bool=false;	level5Bool=false; 
@@ -321,7 +321,7 @@ public class Menucomplete : MonoBehaviour
 				
 				if(level1Bool)
 				{
-					if( GUI.Button(new Rect(Screen.width * width1,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[8]))
+					if( GUI.Button(new Rect(Screen.width * levelCardX,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[8]))
 					{
 						Invoke("asp", 2);
 					}
@@ -331,7 +331,7 @@ public class Menucomplete : MonoBehaviour
 				{	
 					if(levelOpen2!=2)
 					{
-						if( GUI.Button(new Rect(Screen.width * width1,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[12]))
+						if( GUI.Button(new Rect(Screen.width * levelCardX,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[12]))
 						{
 							Locked = true;
 						}
@@ -339,7 +339,7 @@ public class Menucomplete : MonoBehaviour
 					}
 					else if(levelOpen2==2)
 					{
-						if( GUI.Button(new Rect(Screen.width * width1,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[9]))
+						if( GUI.Button(new Rect(Screen.width * levelCardX,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[9]))
 						{
 							Invoke("asd", 2);
 						}
@@ -350,7 +350,7 @@ public class Menucomplete : MonoBehaviour
 				{	
 					if(levelOpen3!=3)
 					{
-						if( GUI.Button(new Rect(Screen.width * width1,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[13]))
+						if( GUI.Button(new Rect(Screen.width * levelCardX,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[13]))
 						{
 							Locked=true;
 						}
@@ -358,7 +358,7 @@ public class Menucomplete : MonoBehaviour
 					}
 					else if(levelOpen3==3)
 					{
-						if( GUI.Button(new Rect(Screen.width * width1,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[10]))
+						if( GUI.Button(new Rect(Screen.width * levelCardX,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[10]))
 						{
 							Invoke("asd1", 2);
 						}
@@ -369,7 +369,7 @@ public class Menucomplete : MonoBehaviour
 				{	
 					if(levelOpen4!=4)
 					{
-						if( GUI.Button(new Rect(Screen.width * width1,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[14]))
+						if( GUI.Button(new Rect(Screen.width * levelCardX,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[14]))
 						{
 							Locked=true;
 						}
@@ -377,7 +377,7 @@ public class Menucomplete : MonoBehaviour
 					}
 					else if(levelOpen4==4)
 					{
-						if( GUI.Button(new Rect(Screen.width * width1,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[11]))
+						if( GUI.Button(new Rect(Screen.width * levelCardX,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[11]))
 						{
 							Invoke("asd2", 2);
 						}
@@ -388,7 +388,7 @@ public class Menucomplete : MonoBehaviour
 				{	
 					if(levelOpen5!=5)
 					{
-						if( GUI.Button(new Rect(Screen.width * width1,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[15]))
+						if( GUI.Button(new Rect(Screen.width * levelCardX,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[15]))
 						{
 							Locked=true;
 						}
@@ -396,7 +396,7 @@ public class Menucomplete : MonoBehaviour
 					}
 					else if(levelOpen5==5)
 					{
-						if( GUI.Button(new Rect(Screen.width * width1,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[18]))
+						if( GUI.Button(new Rect(Screen.width * levelCardX,Screen.height *  0.35f, (Screen.width * 0.47f), Screen.height * 0.44f),string.Empty, guiSkin.customStyles[18]))
 						{
 							Invoke("asd3", 2);
 						}
